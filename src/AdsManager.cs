@@ -80,9 +80,8 @@ public class AdsManager : MonoBehaviour
 
     public void ShowResult(string adState, string adTag)
     {
-        // Runs as the display listener for every incentivized ad event, so it clears rewardInShow
-        // on any state, not only the two result states checked below.
-        rewardInShow = false;
+        if (adState.StartsWith("incentivized_result") || adState.Equals("failed"))
+            rewardInShow = false;
         if (adState.Equals("incentivized_result_complete"))
         {
             // The user has watched the entire video and should be given a reward.

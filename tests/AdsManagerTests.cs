@@ -40,8 +40,10 @@ public class AdsManagerTests
     public void RewardIsGotOnlyForAWatchedVideo()
     {
         ads.SendMessage("Start");
-        Assert.True(ads.ShowRewardedVideoAds() && ads.rewardInShow);
+        Assert.True(ads.ShowRewardedVideoAds());
         Assert.EndsWith("show HZIncentivizedAd\n", sdk.ToString());
+        ads.ShowResult("show", "");
+        Assert.True(ads.rewardInShow);
         HZIncentivizedAd.Close(true);
         Assert.True(ads.rewardGet && !ads.rewardInShow);
         ads.ShowRewardedVideoAds();
